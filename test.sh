@@ -13,8 +13,9 @@ ok "sign-in gate" '[[ $r == *" 302 "*"Location: /frmLogin.aspx"* ]]'
 r=$($c -L -d user=tester ${u%/*}/frmLogin.aspx)
 h=$(sed -n 's/.*name="\(__[A-Z]*\)".* value="\([^"]*\)".*/--data-urlencode \1=\2/p' <<< "$r")
 show() { $c $h -d "txtfromdate=$1&txttodate=2026-01-31&ButShow=Show" $u; }
-r=$(show 2026-01-01)
-ok "report" '[[ $r == *">Customer Sample Tested<"* && $r == *"Acme</td><td>2<"* && $r == *"Zed</td><td>1<"* && $r != *Old* ]]'
 r=$(show "")
 ok "empty From" '[[ $r == *" 500 "* && $r != *"<caption>"* ]]'
+r=$(show 2026-01-01)
+ok "report" '[[ $r == *">Customer Sample Tested<"* && $r == *"Acme</td><td>2<"* && $r == *"Zed</td><td>1<"* && $r != *Old* ]]'
+ok "connection closed" '[ $(mysql -Nse "show processlist" | grep -c mis) = 1 ]'
 [ $f = 0 ]

@@ -15,7 +15,6 @@ public class DBManager
     public void Open()
     {
         connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["mis"].ConnectionString);
-        connection.Open();
     }
 
     public void CreateParameters(int count)
@@ -34,7 +33,6 @@ public class DBManager
         command.Parameters.AddRange(parameters);
         DataSet ds = new DataSet();
         new MySqlDataAdapter(command).Fill(ds);
-        connection.Close();
         return ds;
     }
 }
